@@ -1,0 +1,84 @@
+namespace RalneVio
+{
+    partial class ExportProgress
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExportProgress));
+            this.labelProgress = new System.Windows.Forms.Label();
+            this.btnAbort = new System.Windows.Forms.Button();
+            this.ProgressExport = new System.Windows.Forms.ProgressBar();
+            this.SuspendLayout();
+            // 
+            // labelProgress
+            // 
+            this.labelProgress.AutoSize = true;
+            this.labelProgress.Font = new System.Drawing.Font("Calibri", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelProgress.Location = new System.Drawing.Point(12, 14);
+            this.labelProgress.Name = "labelProgress";
+            this.labelProgress.Size = new System.Drawing.Size(77, 18);
+            this.labelProgress.TabIndex = 21;
+            this.labelProgress.Text = "Exporting...";
+            // 
+            // btnAbort
+            // 
+            this.btnAbort.BackColor = System.Drawing.Color.White;
+            this.btnAbort.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAbort.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAbort.ForeColor = System.Drawing.Color.FromArgb(67, 130, 197);
+            this.btnAbort.Location = new System.Drawing.Point(205, 92);
+            this.btnAbort.Name = "btnAbort";
+            this.btnAbort.Size = new System.Drawing.Size(105, 31);
+            this.btnAbort.TabIndex = 20;
+            this.btnAbort.Text = "Abort";
+            this.btnAbort.UseVisualStyleBackColor = false;
+            this.btnAbort.Click += new System.EventHandler(this.btnAbort_Click);
+            this.btnAbort.MouseEnter += new System.EventHandler(this.btnAbort_MouseEnter);
+            this.btnAbort.MouseLeave += new System.EventHandler(this.btnAbort_MouseLeave);
+            // 
+            // ProgressExport
+            // 
+            this.ProgressExport.Location = new System.Drawing.Point(12, 49);
+            this.ProgressExport.Name = "ProgressExport";
+            this.ProgressExport.Size = new System.Drawing.Size(491, 23);
+            this.ProgressExport.TabIndex = 19;
+            // 
+            // ExportProgress
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(515, 137);
+            this.Controls.Add(this.labelProgress);
+            this.Controls.Add(this.btnAbort);
+            this.Controls.Add(this.ProgressExport);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MaximumSize = new System.Drawing.Size(531, 176);
+            this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(531, 176);
+            this.Name = "ExportProgress";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "ExportProgress";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ExportProgress_FormClosing);
+            this.Load += new System.EventHandler(this.ExportProgress_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label labelProgress;
+        private System.Windows.Forms.Button btnAbort;
+        private System.Windows.Forms.ProgressBar ProgressExport;
+    }
+}
