@@ -47,6 +47,7 @@ namespace RalneVio
             foreach (string path in paths)
             {
                 subPathAgg = string.Empty;
+                lastNode = null;
                 foreach (string subPath in path.Split(pathSeparator))
                 {
                     subPathAgg += subPath + pathSeparator;

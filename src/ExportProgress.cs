@@ -139,7 +139,6 @@ namespace RalneVio
                     index++;
                 }
             }
-            DialogResult = DialogResult.OK;
         }
         private void SaveAs(MailMessage Msg, String path, String format)
         {

@@ -1,0 +1,52 @@
+namespace RalneVio.Properties
+{
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("RalneVio.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static global::System.Drawing.Bitmap export
+        {
+            get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("export", resourceCulture))); }
+        }
+
+        internal static global::System.Drawing.Bitmap Folder
+        {
+            get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("Folder", resourceCulture))); }
+        }
+
+        internal static global::System.Drawing.Bitmap Folder_1
+        {
+            get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("Folder_1", resourceCulture))); }
+        }
+    }
+}
