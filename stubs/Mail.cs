@@ -24,7 +24,15 @@ namespace Aspose.Email.Formats.Mbox
         {
             if (parser.IsEndOfStream)
                 return null;
-            return new Aspose.Email.Mail.MailMessage(parser.ParseMessage());
+            try
+            {
+                return new Aspose.Email.Mail.MailMessage(parser.ParseMessage());
+            }
+            catch (FormatException)
+            {
+                // MimeKit finds no "From " line to start a message: the mailbox is empty.
+                return null;
+            }
         }
     }
 }

@@ -15,18 +15,29 @@ public class ExportProgressTests
     static readonly string Sent = Path.GetFullPath("Sent.mbox");
 
     /// <summary>
-    /// Runs the progress dialog as Export creates it, with the mailboxes' tree nodes as the checked
-    /// nodes, and returns the ExportedMail folder.
+    /// The progress dialog as Export creates it, with the mailboxes' tree nodes as the checked nodes.
+    /// </summary>
+    static ExportProgress Create(string destination, string format, string option, string naming, bool demo, string[] mailboxes)
+    {
+        TreeView tree = new TreeView();
+        List<TreeNode> nodes = mailboxes.Select(p => tree.Nodes.Add(p, p)).ToList();
+        return option == null
+            ? new ExportProgress(mailboxes.ToList(), nodes, naming, destination, format, demo)
+            : new ExportProgress(mailboxes.ToList(), nodes, naming, destination, format, option, demo);
+    }
+
+    static string NewFolder()
+    {
+        return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+    }
+
+    /// <summary>
+    /// Runs an export to the end and returns its ExportedMail folder.
     /// </summary>
     static string Run(string format, string option, string naming, bool demo, params string[] mailboxes)
     {
-        string destination = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-        TreeView tree = new TreeView();
-        List<TreeNode> nodes = mailboxes.Select(p => tree.Nodes.Add(p, p)).ToList();
-        ExportProgress progress = option == null
-            ? new ExportProgress(mailboxes.ToList(), nodes, naming, destination, format, demo)
-            : new ExportProgress(mailboxes.ToList(), nodes, naming, destination, format, option, demo);
-        Assert.Equal(DialogResult.OK, progress.ShowDialog());
+        string destination = NewFolder();
+        Assert.Equal(DialogResult.OK, Create(destination, format, option, naming, demo, mailboxes).ShowDialog());
         return Path.Combine(destination, "ExportedMail");
     }
 
@@ -51,9 +62,11 @@ public class ExportProgressTests
     [Fact]
     public void PstSingleStore_HoldsAFolderForEachMailbox()
     {
-        string store = File.ReadAllText(Directory.GetFiles(Run("pst", "single", "Subject", false, Inbox, Sent), "Outlook-*.pst").Single());
+        string store = File.ReadAllText(Directory.GetFiles(Run("pst", "single", "Subject", false, Inbox, Sent, Mailbox()), "Outlook-*.pst").Single());
         Assert.Equal(3, Count(store, "Message: /Inbox1\r\n"));
         Assert.Equal(1, Count(store, "Message: /Inbox2\r\n"));
+        Assert.Equal(new[] { "/Inbox1", "/Inbox2", "/Inbox3" }, Regex.Matches(store, "^Folder: (.*)\r$", RegexOptions.Multiline).Cast<Match>().Select(m => m.Groups[1].Value));
+        Assert.Equal(0, Count(store, "Message: /Inbox3"));
         Assert.Contains("Subject: Re: Lunch on Friday", store);
     }
 
@@ -128,5 +141,17 @@ public class ExportProgressTests
         Assert.Equal(25, Directory.GetFiles(Path.Combine(Run("eml", null, "Subject", false, mailbox), "Inbox(1)")).Length);
         string store = File.ReadAllText(Directory.GetFiles(Run("pst", "single", "Subject", true, mailbox)).Single());
         Assert.Equal(20, Count(store, "Message: /Inbox1\r\n"));
+    }
+
+    [Fact]
+    public void Abort_StopsTheExportWithoutSuccess()
+    {
+        string destination = NewFolder();
+        ExportProgress progress = Create(destination, "msg", null, "Subject", false, new[] { Mailbox(Enumerable.Range(1, 3000).Select(i => "Message " + i).ToArray()) });
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += (sender, e) => { timer.Stop(); ExportTests.Find<Button>(progress, "btnAbort").PerformClick(); };
+        timer.Start();
+        Assert.NotEqual(DialogResult.OK, progress.ShowDialog());
+        Assert.InRange(Directory.GetFiles(Path.Combine(destination, "ExportedMail", "Inbox(1)")).Length, 0, 2999);
     }
 }
