@@ -98,8 +98,9 @@ namespace RalneVio
         {
             ExportSelected();
             // Runs after ExportSelected returns, marshalled to the UI thread, to show completion
-            // and close the form with OK.
-            this.Invoke(new MethodInvoker(delegate()
+            // and close the form with OK. It is posted without waiting: closing aborts this thread,
+            // and under Mono an abort while it waits in Invoke leaves the dialog open.
+            this.BeginInvoke(new MethodInvoker(delegate()
             {
                 labelProgress.Text = "[ Export Completed! ]";
                 ProgressExport.Value = ProgressExport.Maximum;
