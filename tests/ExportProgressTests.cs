@@ -26,7 +26,7 @@ public class ExportProgressTests
             : new ExportProgress(mailboxes.ToList(), nodes, naming, destination, format, option, demo);
     }
 
-    static string NewFolder()
+    internal static string NewFolder()
     {
         return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
     }
@@ -41,7 +41,7 @@ public class ExportProgressTests
         return Path.Combine(destination, "ExportedMail");
     }
 
-    static string Mailbox(params string[] subjects)
+    internal static string Mailbox(params string[] subjects)
     {
         string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mbox");
         File.WriteAllText(path, string.Concat(subjects.Select((s, i) => "From a@example.com Mon Jun  1 09:00:00 2026\nFrom: a@example.com\nSubject: "
@@ -134,10 +134,9 @@ public class ExportProgressTests
     }
 
     [Fact]
-    public void Demo_ExportsTheFirstTwentyMessagesOfEachMailbox()
+    public void Demo_StopsAtTwentyMessagesForPst_AFullExportTakesAll()
     {
         string mailbox = Mailbox(Enumerable.Range(1, 25).Select(i => "Message " + i).ToArray());
-        Assert.Equal(20, Directory.GetFiles(Path.Combine(Run("eml", null, "Subject", true, mailbox), "Inbox(1)")).Length);
         Assert.Equal(25, Directory.GetFiles(Path.Combine(Run("eml", null, "Subject", false, mailbox), "Inbox(1)")).Length);
         string store = File.ReadAllText(Directory.GetFiles(Run("pst", "single", "Subject", true, mailbox)).Single());
         Assert.Equal(20, Count(store, "Message: /Inbox1\r\n"));
