@@ -260,6 +260,7 @@ namespace RalneVio
                 }
                 catch (Exception)
                 {                    
+                    MessageBox.Show("Error Occured While Exporting!");
                     btnExport.Enabled = true;
                 }
             }
@@ -369,7 +370,7 @@ namespace RalneVio
             // needs an explicit index here. Without the else branch, a plain folder would show the
             // mailbox icon while selected.
             if (e.Node.Text == "mbox" || e.Node.FullPath.EndsWith(".Mbox") || e.Node.FullPath.EndsWith(".MBOX") || e.Node.FullPath.EndsWith(".mbs") || e.Node.FullPath.EndsWith(".mbx") ||
-                 e.Node.FullPath.EndsWith(".mbox") || e.Node.Text == "Inbox" || e.Node.Text == "inbox" || e.Node.Text == "Outbox" || e.Node.Text == "outbox" || e.Node.Text == "Sent" || e.Node.Text == "sent" || e.Node.Text == "Spam" || e.Node.Text == "spam")
+                 e.Node.FullPath.EndsWith(".mbox") || e.Node.Text == "Inbox" || e.Node.Text == "Draft" || e.Node.Text == "Deleted Items" || e.Node.Text == "inbox" || e.Node.Text == "Outbox" || e.Node.Text == "outbox" || e.Node.Text == "Sent" || e.Node.Text == "sent" || e.Node.Text == "Spam" || e.Node.Text == "spam")
             {
                 e.Node.SelectedImageIndex = 5;
             }

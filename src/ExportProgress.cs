@@ -28,6 +28,7 @@ namespace RalneVio
         private string ExportOption;
         private int MessageCount;
         private bool Demo;
+        private bool Failed;
         /// <summary>
         /// Characters replaced by '-' in subjects and sender addresses before they become file
         /// names; parentheses and spaces are kept.
@@ -96,15 +97,23 @@ namespace RalneVio
         }
         private void StartExportingThread()
         {
-            ExportSelected();
+            try
+            {
+                ExportSelected();
+            }
+            catch (Exception)
+            {
+                Failed = true;
+            }
             // Runs after ExportSelected returns, marshalled to the UI thread, to show completion
-            // and close the form with OK. It is posted without waiting: closing aborts this thread,
-            // and under Mono an abort while it waits in Invoke leaves the dialog open.
+            // and close the form with OK, or with Abort when any part of the export failed. It is
+            // posted without waiting: closing aborts this thread, and under Mono an abort while it
+            // waits in Invoke leaves the dialog open.
             this.BeginInvoke(new MethodInvoker(delegate()
             {
                 labelProgress.Text = "[ Export Completed! ]";
                 ProgressExport.Value = ProgressExport.Maximum;
-                DialogResult = DialogResult.OK;
+                DialogResult = Failed ? DialogResult.Abort : DialogResult.OK;
                 this.Close();
             }));
         }
@@ -123,8 +132,10 @@ namespace RalneVio
                 {
                     // Colons and slashes are dropped from the culture-dependent time string so it
                     // can sit in a file name; "14:05:09" becomes "140509".
-                    PersonalStorage _pst = PersonalStorage.Create(ExportPath + "/Outlook-" + DateTime.Now.ToLongTimeString().Replace(":", "").Replace("/", "") + ".pst", FileFormatVersion.Unicode);
-                    ExportSinglePst(_pst);
+                    using (PersonalStorage _pst = PersonalStorage.Create(ExportPath + "/Outlook-" + DateTime.Now.ToLongTimeString().Replace(":", "").Replace("/", "") + ".pst", FileFormatVersion.Unicode))
+                    {
+                        ExportSinglePst(_pst);
+                    }
                 }
                 else
                 {
@@ -143,7 +154,8 @@ namespace RalneVio
         }
         private void SaveAs(MailMessage Msg, String path, String format)
         {
-            // A failure saving one message is swallowed so the loop goes on with the next message.
+            // A failure saving one message marks the export failed, and the loop goes on with the
+            // next message.
             try
             {
                 switch (format)
@@ -183,6 +195,7 @@ namespace RalneVio
             }
             catch (Exception)
             {
+                Failed = true;
             }
         }
         /// <summary>
@@ -330,7 +343,7 @@ namespace RalneVio
         }
         private void ExportDifferentPst()
         {
-            // An exception here ends the remaining mailboxes without any message to the user.
+            // An exception here ends the remaining mailboxes and marks the export failed.
             try
             {
                 PersonalStorage pst;
@@ -362,6 +375,7 @@ namespace RalneVio
                                 ProgressExport.Value++;
                         }));
                     }
+                    pst.Dispose();
                 }
                 i = 1;
                 this.Invoke(new MethodInvoker(delegate()
@@ -371,6 +385,7 @@ namespace RalneVio
             }
             catch (Exception)
             {
+                Failed = true;
             }
         }
         private void ExportMessages(MboxrdStorageReader mbox,int index)

@@ -1,6 +1,7 @@
 // Replacement for the mail library's Outlook classes (a paid licence, not used here): only the members src/ calls.
 // PersonalStorage and FolderInfo are a plain stand-in for an Outlook PST store: no served package writes
 // PST files, so the store is a text file that holds each folder added and each message as RFC 822 text.
+// As with a real store, the file stays open from Create to Dispose, and only Dispose writes out all of it.
 using System;
 using System.IO;
 using System.Linq;
@@ -51,34 +52,38 @@ namespace Aspose.Email.Outlook.Pst
         Unicode
     }
 
-    public class PersonalStorage
+    public class PersonalStorage : IDisposable
     {
+        private FileStream store;
+
         public FolderInfo RootFolder { get; private set; }
 
         public static PersonalStorage Create(string path, FileFormatVersion version)
         {
-            File.WriteAllText(path, string.Empty);
-            return new PersonalStorage { RootFolder = new FolderInfo(path, string.Empty) };
+            FileStream store = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
+            return new PersonalStorage { store = store, RootFolder = new FolderInfo(store, string.Empty) };
+        }
+
+        public void Dispose()
+        {
+            store.Dispose();
         }
     }
 
-    /// <summary>
-    /// Each call writes to the store at once, since the program never closes a store.
-    /// </summary>
     public class FolderInfo
     {
-        private readonly string storePath;
+        private readonly FileStream store;
         private readonly string folderPath;
 
-        internal FolderInfo(string storePath, string folderPath)
+        internal FolderInfo(FileStream store, string folderPath)
         {
-            this.storePath = storePath;
+            this.store = store;
             this.folderPath = folderPath;
         }
 
         public FolderInfo AddSubFolder(string name)
         {
-            FolderInfo folder = new FolderInfo(storePath, folderPath + "/" + name);
+            FolderInfo folder = new FolderInfo(store, folderPath + "/" + name);
             folder.Append("Folder", null);
             return folder;
         }
@@ -90,15 +95,12 @@ namespace Aspose.Email.Outlook.Pst
 
         private void Append(string kind, MimeMessage mime)
         {
-            using (FileStream file = new FileStream(storePath, FileMode.Append))
+            byte[] line = Encoding.UTF8.GetBytes(kind + ": " + folderPath + "\r\n");
+            store.Write(line, 0, line.Length);
+            if (mime != null)
             {
-                byte[] line = Encoding.UTF8.GetBytes(kind + ": " + folderPath + "\r\n");
-                file.Write(line, 0, line.Length);
-                if (mime != null)
-                {
-                    mime.WriteTo(file);
-                    file.Write(new byte[] { (byte)'\r', (byte)'\n' }, 0, 2);
-                }
+                mime.WriteTo(store);
+                store.Write(new byte[] { (byte)'\r', (byte)'\n' }, 0, 2);
             }
         }
     }

@@ -142,6 +142,28 @@ public class ExportProgressTests
         Assert.Equal(20, Count(store, "Message: /Inbox1\r\n"));
     }
 
+    /// <summary>
+    /// A message whose file can't be written (150 Greek letters are 300 bytes, past a file name's 255)
+    /// and a store that can't be created (its path is past the longest one, 4096 bytes) fail the export.
+    /// </summary>
+    [Fact]
+    public void Failures_EndTheExportWithoutSuccess()
+    {
+        string destination = NewFolder();
+        Assert.Equal(DialogResult.Abort, Create(destination, "eml", null, "Subject", false, new[] { Mailbox(new string('α', 150), "Short") }).ShowDialog());
+        Assert.Equal(new[] { "Short.eml" }, Names(Path.Combine(destination, "ExportedMail", "Inbox(1)")));
+        string deep = NewFolder();
+        while (deep.Length < 4070)
+        {
+            deep = Path.Combine(deep, new string('d', Math.Min(200, 4070 - deep.Length)));
+        }
+        Directory.CreateDirectory(deep);
+        foreach (string option in new[] { "single", "different" })
+        {
+            Assert.Equal(DialogResult.Abort, Create(deep, "pst", option, "Subject", false, new[] { Inbox }).ShowDialog());
+        }
+    }
+
     [Fact]
     public void Abort_StopsTheExportWithoutSuccess()
     {
