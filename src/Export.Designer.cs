@@ -40,7 +40,7 @@ namespace RalneVio
             this.rbtnDifferent = new System.Windows.Forms.RadioButton();
             this.groupBoxNaming = new System.Windows.Forms.GroupBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.comboBoxNamming = new System.Windows.Forms.ComboBox();
+            this.comboBoxNaming = new System.Windows.Forms.ComboBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.Browse = new System.Windows.Forms.PictureBox();
             this.DestinationPath = new System.Windows.Forms.TextBox();
@@ -193,7 +193,7 @@ namespace RalneVio
             // groupBoxNaming
             // 
             this.groupBoxNaming.Controls.Add(this.label3);
-            this.groupBoxNaming.Controls.Add(this.comboBoxNamming);
+            this.groupBoxNaming.Controls.Add(this.comboBoxNaming);
             this.groupBoxNaming.Location = new System.Drawing.Point(8, 165);
             this.groupBoxNaming.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
             this.groupBoxNaming.Name = "groupBoxNaming";
@@ -213,11 +213,11 @@ namespace RalneVio
             this.label3.TabIndex = 1;
             this.label3.Text = "Select Naming Convention For Saving Mails";
             // 
-            // comboBoxNamming
+            // comboBoxNaming
             // 
-            this.comboBoxNamming.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.25F);
-            this.comboBoxNamming.FormattingEnabled = true;
-            this.comboBoxNamming.Items.AddRange(new object[] {
+            this.comboBoxNaming.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.25F);
+            this.comboBoxNaming.FormattingEnabled = true;
+            this.comboBoxNaming.Items.AddRange(new object[] {
             "Subject",
             "Subject+Date(YYYY-MM-DD)",
             "Subject+Date(DD-MM-YYYY)",
@@ -227,12 +227,12 @@ namespace RalneVio
             "Date(DD-MM-YYYY)+From+Subject",
             "Date(YYYY-MM-DD)+From+Subject",
             "Autoincrement"});
-            this.comboBoxNamming.Location = new System.Drawing.Point(245, 40);
-            this.comboBoxNamming.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.comboBoxNamming.Name = "comboBoxNamming";
-            this.comboBoxNamming.Size = new System.Drawing.Size(311, 23);
-            this.comboBoxNamming.TabIndex = 0;
-            this.comboBoxNamming.Text = "Subject";
+            this.comboBoxNaming.Location = new System.Drawing.Point(245, 40);
+            this.comboBoxNaming.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
+            this.comboBoxNaming.Name = "comboBoxNaming";
+            this.comboBoxNaming.Size = new System.Drawing.Size(311, 23);
+            this.comboBoxNaming.TabIndex = 0;
+            this.comboBoxNaming.Text = "Subject";
             // 
             // groupBox4
             // 
@@ -428,7 +428,7 @@ namespace RalneVio
         private System.Windows.Forms.Button btnExport;
         private System.Windows.Forms.GroupBox groupBoxNaming;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.ComboBox comboBoxNamming;
+        private System.Windows.Forms.ComboBox comboBoxNaming;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.PictureBox Browse;
         private System.Windows.Forms.TextBox DestinationPath;

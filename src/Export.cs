@@ -200,36 +200,36 @@ namespace RalneVio
                     {
                         if (this.rbtnSingle.Checked)
                         {
-                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "pst", "single", this.Demo);
+                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "pst", "single", this.Demo);
                         }
                         else
                         {
-                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "pst", "different", this.Demo);
+                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "pst", "different", this.Demo);
                         }
                     }
                     else if (this.radioButtonMsg.Checked)
                     {
-                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "msg", Demo);
+                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "msg", Demo);
                     }
                     else if (this.radioButtonEml.Checked)
                     {
-                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "eml", Demo);
+                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "eml", Demo);
                     }
                     else if (this.radioButtonRtf.Checked)
                     {
-                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "rtf", Demo);
+                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "rtf", Demo);
                     }
                     else if (this.radioButtonHtml.Checked)
                     {
-                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "html", Demo);
+                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "html", Demo);
                     }
                     else if (this.radioButtonMhtml.Checked)
                     {
-                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "mhtml", Demo);
+                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "mhtml", Demo);
                     }
                     else if (this.radioButtonPdf.Checked)
                     {
-                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "pdf", Demo);
+                        ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "pdf", Demo);
                     }
                     else
                     {
@@ -237,11 +237,11 @@ namespace RalneVio
                         // arguments as the PST branch.
                         if (this.rbtnSingle.Checked)
                         {
-                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "pst", "single", this.Demo);
+                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "pst", "single", this.Demo);
                         }
                         else
                         {
-                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNamming.Text, this.DestinationPath.Text, "pst", "different", this.Demo);
+                            ExProgress = new ExportProgress(this.MboxFilePaths, CheckedNodes, this.comboBoxNaming.Text, this.DestinationPath.Text, "pst", "different", this.Demo);
                         }
                     }
 

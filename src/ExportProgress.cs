@@ -18,7 +18,7 @@ namespace RalneVio
     {
         private string DestinationPath;
         private string Format;
-        private string NammingConvention;
+        private string NamingConvention;
         private List<TreeNode> SelectedNodes;
         private List<MboxrdStorageReader> MboxFiles =new List<MboxrdStorageReader>();
         private List<MailMessage> MailMessages = new List<MailMessage>();
@@ -38,11 +38,11 @@ namespace RalneVio
         private Thread ExportingThread = null;
         TLLInterface tlli = new TLLInterface();
 
-        public ExportProgress(List<string> mboxfilepaths, List<TreeNode> selsectednodes, string nameconvention, string path, string format, string exportoption, bool demo)
+        public ExportProgress(List<string> mboxfilepaths, List<TreeNode> selectednodes, string nameconvention, string path, string format, string exportoption, bool demo)
         {
             InitializeComponent();
-            SelectedNodes = selsectednodes;
-            NammingConvention = nameconvention;
+            SelectedNodes = selectednodes;
+            NamingConvention = nameconvention;
             DestinationPath = path;
             Format = format;
             Demo = demo;
@@ -65,11 +65,11 @@ namespace RalneVio
         /// This overload leaves ExportOption null, so a PST export here always takes the
         /// one-file-per-mailbox branch.
         /// </summary>
-        public ExportProgress(List<string> mboxfilepaths, List<TreeNode> selsectednodes, string nameconvention, string path, string format, bool demo)
+        public ExportProgress(List<string> mboxfilepaths, List<TreeNode> selectednodes, string nameconvention, string path, string format, bool demo)
         {
             InitializeComponent();
-            SelectedNodes = selsectednodes;
-            NammingConvention = nameconvention;
+            SelectedNodes = selectednodes;
+            NamingConvention = nameconvention;
             DestinationPath = path;
             Format = format;
             Demo = demo;
@@ -429,7 +429,7 @@ namespace RalneVio
                 {
                     fromAddress = fromAddress.Replace(ch, '-');
                 }
-                switch (NammingConvention)
+                switch (NamingConvention)
                 {
                     
                     case "Subject":
