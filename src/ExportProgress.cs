@@ -33,7 +33,7 @@ namespace RalneVio
         /// Characters replaced by '-' in subjects and sender addresses before they become file
         /// names; parentheses and spaces are kept.
         /// </summary>
-        char[] ic = { '\\', '/', ':', '*', '?', '\"', '<', '>', '|','[',']','^','`','~' };
+        char[] invalidChars = { '\\', '/', ':', '*', '?', '\"', '<', '>', '|','[',']','^','`','~' };
         private char[] c = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '(', ')', ' ' };
         private Thread ExportingThread = null;
         TLLInterface tlli = new TLLInterface();
@@ -132,9 +132,9 @@ namespace RalneVio
                 {
                     // Colons and slashes are dropped from the culture-dependent time string so it
                     // can sit in a file name; "14:05:09" becomes "140509".
-                    using (PersonalStorage _pst = PersonalStorage.Create(ExportPath + "/Outlook-" + DateTime.Now.ToLongTimeString().Replace(":", "").Replace("/", "") + ".pst", FileFormatVersion.Unicode))
+                    using (PersonalStorage pst = PersonalStorage.Create(ExportPath + "/Outlook-" + DateTime.Now.ToLongTimeString().Replace(":", "").Replace("/", "") + ".pst", FileFormatVersion.Unicode))
                     {
-                        ExportSinglePst(_pst);
+                        ExportSinglePst(pst);
                     }
                 }
                 else
@@ -179,11 +179,11 @@ namespace RalneVio
                     case "rtf":
                         // The RTF option writes Msg.Body as-is through a StreamWriter; no RTF
                         // conversion happens here.
-                        using (System.IO.FileStream _FileStream1 = new System.IO.FileStream(AppendFileNumberIfExists(path + ".rtf", ".rtf"), System.IO.FileMode.Create))
-                        using (System.IO.TextWriter _TextWriter = new System.IO.StreamWriter(_FileStream1))
+                        using (System.IO.FileStream fileStream = new System.IO.FileStream(AppendFileNumberIfExists(path + ".rtf", ".rtf"), System.IO.FileMode.Create))
+                        using (System.IO.TextWriter textWriter = new System.IO.StreamWriter(fileStream))
                         {
-                            _TextWriter.Write(Msg.Body);
-                            _TextWriter.Flush();
+                            textWriter.Write(Msg.Body);
+                            textWriter.Flush();
                         }
                         break;
 
@@ -222,10 +222,10 @@ namespace RalneVio
                 Match match = regex.Match(name);
                 // A space goes before the counter only when the name had none, so an existing
                 // "(n)" is not pushed further from the text.
-                string condition =" ";
+                string separator =" ";
                 if (match.Success)
                     {
-                        condition=string.Empty;
+                        separator=string.Empty;
                         string value = match.Groups[1].Captures[0].Value;
                         counter = int.Parse(value);
                         name = name.Replace("(" + value + ")", "");
@@ -233,7 +233,7 @@ namespace RalneVio
                 do
                 {
                     counter++;
-                    file = Path.Combine(outputDirectory, string.Format("{0}{3}({1}){2}", name,counter,extension,condition));
+                    file = Path.Combine(outputDirectory, string.Format("{0}{3}({1}){2}", name,counter,extension,separator));
                 }
                 while (File.Exists(file));
             }
@@ -398,21 +398,21 @@ namespace RalneVio
             // Each mailbox gets its own folder "Inbox(n)", n counting from 1 in MboxFiles order,
             // so equal names from different mailboxes do not collide.
             System.IO.Directory.CreateDirectory(ExportPath + "/Inbox(" + index+")");
-            string s_path = ExportPath + "/Inbox(" + index+")"+"/";
+            string folderPath = ExportPath + "/Inbox(" + index+")"+"/";
             ExtractMailMessages(mbox);
             foreach (MailMessage message in MailMessages)
             {
                 MapiMessage m = MapiMessage.FromMailMessage(message);
                 string sub = m.Subject;
-                // Null or empty subjects get a fixed placeholder; its parentheses are not in ic
-                // and so are kept.
+                // Null or empty subjects get a fixed placeholder; its parentheses are not in
+                // invalidChars and so are kept.
                 if (sub == "" || sub == null)
                 {
                     sub = "(no subject)";
                 }
                 else
                 {
-                    foreach (char c in ic)
+                    foreach (char c in invalidChars)
                     {
                         sub = sub.Replace(c, '-');
                     }
@@ -425,7 +425,7 @@ namespace RalneVio
                 }
                 // A missing sender becomes empty, so From-based names start with "[]".
                 string fromAddress = m.SenderEmailAddress ?? string.Empty;
-                foreach (char ch in ic)
+                foreach (char ch in invalidChars)
                 {
                     fromAddress = fromAddress.Replace(ch, '-');
                 }
@@ -433,37 +433,37 @@ namespace RalneVio
                 {
                     
                     case "Subject":
-                        SaveAs(message, s_path + "/" + sub, this.Format);
+                        SaveAs(message, folderPath + "/" + sub, this.Format);
                         break;
 
                     case "Subject+Date(YYYY-MM-DD)":
                         // The "s" format is sortable "yyyy-MM-ddTHH:mm:ss", so the first 10
                         // characters are the year-month-day part.
-                        SaveAs(message, s_path + "/" + (sub + " (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ")").Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + (sub + " (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ")").Replace(":", "-"), this.Format);
 
                         break;
                     case "Subject+Date(DD-MM-YYYY)":
                         // The "d" short date follows the current culture and may hold '/', which
                         // would split the path into folders, so it becomes '-'.
-                        SaveAs(message, s_path + "/" + (sub + " (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ")").Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + (sub + " (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ")").Replace(":", "-"), this.Format);
                         break;
                     case "Date(YYYY-MM-DD)+Subject":
-                        SaveAs(message, s_path + "/" + (" (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ") " + sub).Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + (" (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ") " + sub).Replace(":", "-"), this.Format);
                         break;
                     case "From+Subject+Date(DD-MM-YYYY)":
-                        SaveAs(message, s_path + "/" + ("[" + fromAddress + "]-" + sub + " (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ")").Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + ("[" + fromAddress + "]-" + sub + " (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ")").Replace(":", "-"), this.Format);
                         break;
                     case "From+Subject+Date(YYYY-MM-DD)":
-                        SaveAs(message, s_path + "/" + ("[" + fromAddress + "]-" + sub + " (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ")").Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + ("[" + fromAddress + "]-" + sub + " (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ")").Replace(":", "-"), this.Format);
                         break;
                     case "Date(DD-MM-YYYY)+From+Subject":
-                        SaveAs(message, s_path + "/" + (" (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ") [" + fromAddress + "]-" + sub).Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + (" (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ") [" + fromAddress + "]-" + sub).Replace(":", "-"), this.Format);
                         break;
                     case "Date(YYYY-MM-DD)+From+Subject":
-                        SaveAs(message, s_path + "/" + (" (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ") [" + fromAddress + "]" + sub).Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + (" (" + m.DeliveryTime.ToString("s").Substring(0, 10) + ") [" + fromAddress + "]" + sub).Replace(":", "-"), this.Format);
                         break;
                     default:
-                        SaveAs(message, s_path + "/" + (sub + " (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ")").Replace(":", "-"), this.Format);
+                        SaveAs(message, folderPath + "/" + (sub + " (" + m.DeliveryTime.ToString("d").Replace('/', '-') + ")").Replace(":", "-"), this.Format);
                        
                         break;
                 }
