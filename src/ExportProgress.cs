@@ -314,7 +314,7 @@ namespace RalneVio
             {
                 this.Invoke(new MethodInvoker(delegate()
                 {
-                    // Each mailbox starts its bar at 2 and 290 resets it to 0 after the mailbox is
+                    // Each mailbox starts its bar at 2, and it is reset to 0 after the mailbox is
                     // done.
                     ProgressExport.Value = 2;
                     labelProgress.Text = "[ Exporting : Mbox into PST ] " + (index) + " / " + MboxFiles.Count;
